@@ -32,8 +32,7 @@ public class Menu : MonoBehaviour
         PlayerPrefs.SetInt("Granny1", 0);
         // HasKey rather than a value check: FirstRun is only ever set to 1 here, so this block
         // runs once per install.
-        bool flag = !PlayerPrefs.HasKey("FirstRun");
-        if (flag)
+        if (!PlayerPrefs.HasKey("FirstRun"))
         {
             Debug.Log("FirstRun");
             // The first level is unlocked on a fresh install; later unlocks are written elsewhere.
@@ -167,8 +166,7 @@ public class Menu : MonoBehaviour
     /// </summary>
     public void EasyMode()
     {
-        bool flag = PlayerPrefs.GetInt("Easy") == 1;
-        if (flag)
+        if (PlayerPrefs.GetInt("Easy") == 1)
         {
             PlayerPrefs.SetInt("Easy", 0);
         }
@@ -180,8 +178,7 @@ public class Menu : MonoBehaviour
 
     public void aGrannyMode()
     {
-        bool flag = PlayerPrefs.GetInt("Granny") == 1;
-        if (flag)
+        if (PlayerPrefs.GetInt("Granny") == 1)
         {
             PlayerPrefs.SetInt("Granny", 0);
         }
@@ -193,8 +190,7 @@ public class Menu : MonoBehaviour
 
     public void aRobotMode()
     {
-        bool flag = PlayerPrefs.GetInt("Robot") == 1;
-        if (flag)
+        if (PlayerPrefs.GetInt("Robot") == 1)
         {
             PlayerPrefs.SetInt("Robot", 0);
         }
@@ -523,28 +519,23 @@ public class Menu : MonoBehaviour
     /// </summary>
     public void BackLevels()
     {
-        bool flag = PlayerPrefs.GetInt("Map") == 0;
-        if (flag)
+        if (PlayerPrefs.GetInt("Map") == 0)
         {
             SceneManager.LoadScene("Levels");
         }
-        bool flag2 = PlayerPrefs.GetInt("Map") == 1;
-        if (flag2)
+        if (PlayerPrefs.GetInt("Map") == 1)
         {
             SceneManager.LoadScene("Level2");
         }
-        bool flag3 = PlayerPrefs.GetInt("Map") == 2;
-        if (flag3)
+        if (PlayerPrefs.GetInt("Map") == 2)
         {
             SceneManager.LoadScene("Level3");
         }
-        bool flag4 = PlayerPrefs.GetInt("Map") == 3;
-        if (flag4)
+        if (PlayerPrefs.GetInt("Map") == 3)
         {
             SceneManager.LoadScene("Level4");
         }
-        bool flag5 = PlayerPrefs.GetInt("Map") == 4;
-        if (flag5)
+        if (PlayerPrefs.GetInt("Map") == 4)
         {
             SceneManager.LoadScene("Level5");
         }

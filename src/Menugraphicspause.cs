@@ -101,22 +101,19 @@ public class Menugraphicspause : MonoBehaviour
         // Polled each frame so the check marks also follow quality changes made elsewhere; a level
         // outside 0 to 2 leaves them as they were.
         qualitylevel = QualitySettings.GetQualityLevel();
-        bool flag = qualitylevel == 0;
-        if (flag)
+        if (qualitylevel == 0)
         {
             check1.SetActive(true);
             check2.SetActive(false);
             check3.SetActive(false);
         }
-        bool flag2 = qualitylevel == 1;
-        if (flag2)
+        if (qualitylevel == 1)
         {
             check1.SetActive(false);
             check2.SetActive(true);
             check3.SetActive(false);
         }
-        bool flag3 = qualitylevel == 2;
-        if (flag3)
+        if (qualitylevel == 2)
         {
             check1.SetActive(false);
             check2.SetActive(false);
