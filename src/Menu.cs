@@ -137,8 +137,7 @@ public class Menu : MonoBehaviour
         PlayerPrefs.SetInt("ExitMenu", 0);
         PlayerPrefs.SetInt("EndLevel", 0);
         PlayerPrefs.SetInt("NonStopMode", 1);
-        int @int = UnityEngine.Random.Range(0, 5);
-        PlayerPrefs.SetInt("Map", @int);
+        PlayerPrefs.SetInt("Map", UnityEngine.Random.Range(0, 5));
         SceneManager.LoadScene("Loading");
     }
 
@@ -155,8 +154,7 @@ public class Menu : MonoBehaviour
         PlayerPrefs.SetInt("Easy1", 1);
         PlayerPrefs.SetInt("Robot1", 1);
         PlayerPrefs.SetInt("Granny1", 1);
-        int @int = UnityEngine.Random.Range(0, 5);
-        PlayerPrefs.SetInt("Map", @int);
+        PlayerPrefs.SetInt("Map", UnityEngine.Random.Range(0, 5));
         SceneManager.LoadScene("Loading");
     }
 
