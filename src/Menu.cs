@@ -59,7 +59,7 @@ public class Menu : MonoBehaviour
         using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
-            androidJavaObject.Call("ShowCpAD", new object[0]);
+            androidJavaObject.Call("ShowCpAD");
         }
     }
 
@@ -72,7 +72,7 @@ public class Menu : MonoBehaviour
         using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
-            androidJavaObject.Call("ShowCpAD", new object[0]);
+            androidJavaObject.Call("ShowCpAD");
         }
     }
     public void Supermarket()
@@ -84,7 +84,7 @@ public class Menu : MonoBehaviour
         using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
-            androidJavaObject.Call("ShowCpAD", new object[0]);
+            androidJavaObject.Call("ShowCpAD");
         }
     }
 
@@ -97,7 +97,7 @@ public class Menu : MonoBehaviour
         using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
-            androidJavaObject.Call("ShowCpAD", new object[0]);
+            androidJavaObject.Call("ShowCpAD");
         }
     }
 
@@ -110,7 +110,7 @@ public class Menu : MonoBehaviour
         using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
-            androidJavaObject.Call("ShowCpAD", new object[0]);
+            androidJavaObject.Call("ShowCpAD");
         }
     }
 
@@ -123,7 +123,7 @@ public class Menu : MonoBehaviour
         using (AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer"))
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
-            androidJavaObject.Call("ShowCpAD", new object[0]);
+            androidJavaObject.Call("ShowCpAD");
         }
     }
 

@@ -61,7 +61,7 @@ public class Menugraphicspause : MonoBehaviour
         using (AndroidJavaObject androidJavaObject = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity"))
         {
             // Quits through a method on the Android activity rather than Application.Quit.
-            androidJavaObject.Call("U3DToAndroidExit", new object[0]);
+            androidJavaObject.Call("U3DToAndroidExit");
         }
     }
     public void NT()
@@ -86,7 +86,7 @@ public class Menugraphicspause : MonoBehaviour
     {
         Time.timeScale = 1f;
         // Hides the pause panel on this object; the panel is reused, not destroyed.
-        base.gameObject.SetActive(false);
+        gameObject.SetActive(false);
     }
 
     public void Reset()
